@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using System.Security.Cryptography;
+using C4;
+using DotNetMagic.Controls;
+using IniSupport;
+namespace AI_Arbiter
+{
+    /// <summary>
+    /// Ways a unit list can be ordered; Name is the only one.
+    /// </summary>
+    public enum SortingType { Name }
+}
