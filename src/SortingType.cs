@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using C4;
-using DotNetMagic.Controls;
 using IniSupport;
 namespace AI_Arbiter
 {

@@ -140,6 +140,20 @@ namespace AI_Arbiter
             SortDic(ref dict);
         }
 
+        /// <summary>
+        /// Lists each section that col names by the Name it holds; a node's Tag is the section id.
+        /// </summary>
+        public static void ListSections(TreeView tree, PropertyList col, AIFile file)
+        {
+            tree.Nodes.Clear();
+            foreach (IniConfig.Property item in col)
+            {
+                string id = EraseComment(item.Value);
+                tree.Nodes.Add(file.GetValueInSection(id, "Name")).Tag = id;
+            }
+            tree.Sort();
+        }
+
         public static void SortDic(ref PropertyList dict)
         {
             dict.Sort(new DictSort());
