@@ -30,7 +30,16 @@ namespace AI_Arbiter
         {
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.tv_List = new System.Windows.Forms.TreeView();
+            this.pn_Buttons = new System.Windows.Forms.Panel();
+            this.bn_New = new System.Windows.Forms.Button();
+            this.bn_Delete = new System.Windows.Forms.Button();
+            this.dg_Fields = new System.Windows.Forms.DataGridView();
+            this.col_Field = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_Value = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.splitContainer.Panel1.SuspendLayout();
+            this.splitContainer.Panel2.SuspendLayout();
+            this.pn_Buttons.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dg_Fields)).BeginInit();
             this.splitContainer.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -43,6 +52,11 @@ namespace AI_Arbiter
             // splitContainer.Panel1
             // 
             this.splitContainer.Panel1.Controls.Add(this.tv_List);
+            this.splitContainer.Panel1.Controls.Add(this.pn_Buttons);
+            // 
+            // splitContainer.Panel2
+            // 
+            this.splitContainer.Panel2.Controls.Add(this.dg_Fields);
             this.splitContainer.Size = new System.Drawing.Size(484, 276);
             this.splitContainer.SplitterDistance = 180;
             this.splitContainer.TabIndex = 0;
@@ -53,8 +67,66 @@ namespace AI_Arbiter
             this.tv_List.HideSelection = false;
             this.tv_List.Location = new System.Drawing.Point(0, 0);
             this.tv_List.Name = "tv_List";
-            this.tv_List.Size = new System.Drawing.Size(180, 276);
+            this.tv_List.Size = new System.Drawing.Size(180, 247);
             this.tv_List.TabIndex = 0;
+            this.tv_List.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tv_List_AfterSelect);
+            // 
+            // pn_Buttons
+            // 
+            this.pn_Buttons.Controls.Add(this.bn_Delete);
+            this.pn_Buttons.Controls.Add(this.bn_New);
+            this.pn_Buttons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pn_Buttons.Location = new System.Drawing.Point(0, 247);
+            this.pn_Buttons.Name = "pn_Buttons";
+            this.pn_Buttons.Size = new System.Drawing.Size(180, 29);
+            this.pn_Buttons.TabIndex = 1;
+            // 
+            // bn_New
+            // 
+            this.bn_New.Location = new System.Drawing.Point(3, 3);
+            this.bn_New.Name = "bn_New";
+            this.bn_New.Size = new System.Drawing.Size(75, 23);
+            this.bn_New.TabIndex = 0;
+            this.bn_New.Text = "新建";
+            this.bn_New.UseVisualStyleBackColor = true;
+            this.bn_New.Click += new System.EventHandler(this.bn_New_Click);
+            // 
+            // bn_Delete
+            // 
+            this.bn_Delete.Location = new System.Drawing.Point(84, 3);
+            this.bn_Delete.Name = "bn_Delete";
+            this.bn_Delete.Size = new System.Drawing.Size(75, 23);
+            this.bn_Delete.TabIndex = 1;
+            this.bn_Delete.Text = "删除";
+            this.bn_Delete.UseVisualStyleBackColor = true;
+            this.bn_Delete.Click += new System.EventHandler(this.bn_Delete_Click);
+            // 
+            // dg_Fields
+            // 
+            this.dg_Fields.AllowUserToAddRows = false;
+            this.dg_Fields.AllowUserToDeleteRows = false;
+            this.dg_Fields.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.col_Field,
+            this.col_Value});
+            this.dg_Fields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg_Fields.Location = new System.Drawing.Point(0, 0);
+            this.dg_Fields.Name = "dg_Fields";
+            this.dg_Fields.RowHeadersWidth = 24;
+            this.dg_Fields.Size = new System.Drawing.Size(300, 276);
+            this.dg_Fields.TabIndex = 0;
+            this.dg_Fields.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_Fields_CellValueChanged);
+            // 
+            // col_Field
+            // 
+            this.col_Field.HeaderText = "字段";
+            this.col_Field.Name = "col_Field";
+            this.col_Field.ReadOnly = true;
+            // 
+            // col_Value
+            // 
+            this.col_Value.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.col_Value.HeaderText = "值";
+            this.col_Value.Name = "col_Value";
             // 
             // TriggerEditor
             // 
@@ -64,6 +136,9 @@ namespace AI_Arbiter
             this.Name = "TriggerEditor";
             this.Size = new System.Drawing.Size(484, 276);
             this.splitContainer.Panel1.ResumeLayout(false);
+            this.splitContainer.Panel2.ResumeLayout(false);
+            this.pn_Buttons.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dg_Fields)).EndInit();
             this.splitContainer.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -73,5 +148,11 @@ namespace AI_Arbiter
 
         private System.Windows.Forms.SplitContainer splitContainer;
         private System.Windows.Forms.TreeView tv_List;
+        private System.Windows.Forms.Panel pn_Buttons;
+        private System.Windows.Forms.Button bn_New;
+        private System.Windows.Forms.Button bn_Delete;
+        private System.Windows.Forms.DataGridView dg_Fields;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_Field;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_Value;
     }
 }
