@@ -80,9 +80,8 @@ namespace AI_Arbiter
         public byte VeteranLevel
         {
             get { return _VeteranLevel; }
-            // Written as yes/no here, but ToDictionary writes the same field as a number, so the
-            // two paths give different text for this key.
-            set { _VeteranLevel = value; if (_file != null) _file.SetValueInSection(_id, "VeteranLevel", Utils.ByteToYesNo(_VeteranLevel)); }
+            // Written as a number, as ToDictionary writes it.
+            set { _VeteranLevel = value; if (_file != null) _file.SetValueInSection(_id, "VeteranLevel", _VeteranLevel.ToString()); }
         }
         public byte MindControlDecision
         {
@@ -252,42 +251,41 @@ namespace AI_Arbiter
             x._AvoidThreats = Utils.GetBoolFromDict(dict, "AvoidThreats", 0);
             x._Droppod = Utils.GetBoolFromDict(dict, "Droppod", 0);
             x._Full = Utils.GetBoolFromDict(dict, "Full", 0);
-            // Group, House, IonImmune, OnTransOnly, VeteranLevel and Whiner are not read from the
-            // section; they always start from these fixed values.
-            x._Group = -1;
+            try { x._Group = sbyte.Parse(dict["Group"].Value); }
+            catch (NullReferenceException) { x._Group = -1; }
             x._GuardSlower = Utils.GetBoolFromDict(dict, "GuardSlower", 0);
-            x._House = "<none>";
+            x._House = dict.ContainsKey("House") ? dict["House"].Value : "<none>";
             // Text after ';' is cut off and whitespace trimmed, so "ABC-G ;note" becomes "ABC-G".
             x._id = Utils.EraseComment(id);
-            x._IonImmune = 0;
+            x._IonImmune = Utils.GetBoolFromDict(dict, "IonImmune", 0);
             x._IsBaseDefense = Utils.GetBoolFromDict(dict, "IsBaseDefense", 0);
             x._Loadable = Utils.GetBoolFromDict(dict, "Loadable", 0);
             x._LooseRecruit = Utils.GetBoolFromDict(dict, "LooseRecruit", 0);
-            // Only a missing value, which makes byte.Parse get null, falls back to 0. Text that is
+            // Only a missing key, which leaves no property to read, falls back to 0. Text that is
             // not a number or lies outside 0..255 throws, and the exception escapes this method.
             try { x.Max = byte.Parse(dict["Max"].Value); }
-            catch (ArgumentNullException) { x.Max = 0; }
+            catch (NullReferenceException) { x.Max = 0; }
             try { x.MindControlDecision = byte.Parse(dict["MindControlDecision"].Value); }
-            catch (ArgumentNullException) { x.MindControlDecision = 0; }
-            // The setter runs before the null check, so a missing Name first reaches the file as
-            // null and is then written again as empty.
-            x.Name = dict["Name"].Value; if (x.Name == null) x.Name = string.Empty;
+            catch (NullReferenceException) { x.MindControlDecision = 0; }
+            // A missing Name is written as empty.
+            x.Name = dict.ContainsKey("Name") ? dict["Name"].Value : string.Empty;
             x.OnlyTargetHouseEnemy = Utils.GetBoolFromDict(dict, "OnlyTargetHouseEnemy", 0);
-            x.OnTransOnly = 0;
+            x.OnTransOnly = Utils.GetBoolFromDict(dict, "OnTransOnly", 0);
             x.Prebuild = Utils.GetBoolFromDict(dict, "Prebuild", 0);
             try { x.Priority = byte.Parse(dict["Priority"].Value); }
-            catch (ArgumentNullException) { x.Priority = 0; }
+            catch (NullReferenceException) { x.Priority = 0; }
             x.Recruiter = Utils.GetBoolFromDict(dict, "Recruiter", 0);
             x.Reinforce = Utils.GetBoolFromDict(dict, "Reinforce", 0);
-            x.Script = dict["Script"].Value; if (x.Script == null) x.Script = string.Empty;
+            x.Script = dict.ContainsKey("Script") ? dict["Script"].Value : string.Empty;
             x.Suicide = Utils.GetBoolFromDict(dict, "Suicide", 0);
-            x.TaskForce = dict["TaskForce"].Value; if (x.TaskForce == null) x.TaskForce = string.Empty;
+            x.TaskForce = dict.ContainsKey("TaskForce") ? dict["TaskForce"].Value : string.Empty;
             try { x.TechLevel = byte.Parse(dict["TechLevel"].Value); }
-            catch (ArgumentNullException) { x.TechLevel = 0; }
+            catch (NullReferenceException) { x.TechLevel = 0; }
             x.TransportsReturnOnUnload = Utils.GetBoolFromDict(dict, "TransportsReturnOnUnload", 0);
             x.UseTransportOrigin = Utils.GetBoolFromDict(dict, "UseTransportOrigin", 0);
-            x.VeteranLevel = 0;
-            x.Whiner = 0;
+            try { x.VeteranLevel = byte.Parse(dict["VeteranLevel"].Value); }
+            catch (NullReferenceException) { x.VeteranLevel = 0; }
+            x.Whiner = Utils.GetBoolFromDict(dict, "Whiner", 0);
 
             return x;
         }
@@ -311,7 +309,7 @@ namespace AI_Arbiter
                 {"Autocreate", Utils.ByteToYesNo(Autocreate)},
                 {"Prebuild", Utils.ByteToYesNo(Prebuild)},
                 {"Reinforce", Utils.ByteToYesNo(Reinforce)},
-                {"Droppod", Utils.ByteToYesNo(Reinforce)}, //Zwraca to samo co Reinforce
+                {"Droppod", Utils.ByteToYesNo(Droppod)},
                 {"UseTransportOrigin", Utils.ByteToYesNo(UseTransportOrigin)},
                 {"Whiner", Utils.ByteToYesNo(Whiner)},
                 {"LooseRecruit", Utils.ByteToYesNo(LooseRecruit)},

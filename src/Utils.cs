@@ -38,7 +38,7 @@ namespace AI_Arbiter
         }
         public static byte GetBoolFromDict(PropertyList dict, string key, byte defval)
         {
-            string a = dict[key].Value;
+            string a = dict.ContainsKey(key) ? dict[key].Value : null;
             // A key that is missing or empty uses the default. Any other value except yes/true,
             // ignoring case, counts as 0, so "1" reads as false.
             if (a == string.Empty || a == null)
@@ -152,6 +152,15 @@ namespace AI_Arbiter
                 tree.Nodes.Add(file.GetValueInSection(id, "Name")).Tag = id;
             }
             tree.Sort();
+        }
+
+        /// <summary>
+        /// Removes the section id and the entry of col that names it.
+        /// </summary>
+        public static void RemoveSection(AIFile file, PropertyList col, string id)
+        {
+            col.Remove(col.Find(x => EraseComment(x.Value) == id).Key);
+            file.RemoveSection(id);
         }
 
         public static void SortDic(ref PropertyList dict)

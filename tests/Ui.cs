@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -35,7 +36,38 @@ namespace AI_Arbiter.Tests
 
         public static void Call(object owner, string method)
         {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
+        }
+
+        /// <summary>
+        /// Runs act on the dialog of type T once it shows, from inside its modal loop.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// In a shown ScriptSel or ForceSel: types the filter, then picks the row named name.
+        /// </summary>
+        public static string[] Pick(Form dialog, string filter, string name)
+        {
+            Get<TextBox>(dialog, "tb_Key").Text = filter;
+            ListView list = Get<ListView>(dialog, "lst_Team");
+            string[] shown = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+            Get<Button>(dialog, "bn_OK").PerformClick();
+            return shown;
         }
 
         /// <summary>
