@@ -219,8 +219,9 @@ namespace AI_Arbiter
             get { return _name; }
             set
             {
-                // Only the ini is written; the Name entry in Data is left unchanged.
+                // The ini and the Name entry in Data are both written, so Update keeps it.
                 _name = value;
+                if (_dict.ContainsKey("Name")) _dict["Name"].Value = value; else _dict.Add("Name", value);
                 if (_file != null)
                     _file.SetValueInSection(_id, "Name", value);
             }
@@ -349,7 +350,7 @@ namespace AI_Arbiter
         public void RemoveEntry(int index)
         {
             _dict.Remove(index.ToString());
-            for (int i = index + 1; i < _dict.Count - index; ++i)
+            for (int i = index + 1; _dict.ContainsKey(i.ToString()); ++i)
             {
                 _dict[i.ToString()].Key = (i - 1).ToString();
             }
@@ -400,6 +401,7 @@ namespace AI_Arbiter
             set
             {
                 _name = value;
+                if (_dict.ContainsKey("Name")) _dict["Name"].Value = value; else _dict.Add("Name", value);
                 if (_file != null)
                     _file.SetValueInSection(_id, "Name", value);
             }
@@ -477,7 +479,7 @@ namespace AI_Arbiter
         public void RemoveEntry(int index)
         {
             _dict.Remove(index.ToString());
-            for (int i = index + 1; i < _dict.Count - index; ++i)
+            for (int i = index + 1; _dict.ContainsKey(i.ToString()); ++i)
             {
                 _dict[i.ToString()].Key = (i - 1).ToString();
             }
