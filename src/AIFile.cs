@@ -232,7 +232,9 @@ namespace AI_Arbiter
             get { return _group; }
             set
             {
+                // The ini and the Group entry in Data are both written, so Update keeps it.
                 _group = value;
+                if (_dict.ContainsKey("Group")) _dict["Group"].Value = value.ToString(); else _dict.Add("Group", value.ToString());
                 if (_file != null)
                     _file.SetValueInSection(_id, "Group", value.ToString());
             }
@@ -376,8 +378,8 @@ namespace AI_Arbiter
 
         public void UpdateEntry(int index, ForceEntry val)
         {
-            // The index is zero-based here: index 0 updates key "1".
-            _dict[(index + 1).ToString()].Value = val.ToString();
+            // The index is used as the key directly, as AddEntry's keys start from 0.
+            _dict[index.ToString()].Value = val.ToString();
         }
     }
 

@@ -101,8 +101,9 @@ namespace AI_Arbiter
                 {
                     // If the type has no UIName key or the label is absent from the string table,
                     // the exception is swallowed and the display name falls back to the rules ID.
-                    reader.ReadConfig(p.Value, "UIName", ref s);
-                    s = cfidx.Data[s].value;
+                    string label = s;
+                    reader.ReadConfig(p.Value, "UIName", ref label);
+                    s = cfidx.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -119,8 +120,9 @@ namespace AI_Arbiter
 
                 try
                 {
-                    reader.ReadConfig(p.Value, "UIName", ref s);
-                    s = cfidx.Data[s].value;
+                    string label = s;
+                    reader.ReadConfig(p.Value, "UIName", ref label);
+                    s = cfidx.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -137,8 +139,9 @@ namespace AI_Arbiter
 
                 try
                 {
-                    reader.ReadConfig(p.Value, "UIName", ref s);
-                    s = cfidx.Data[s].value;
+                    string label = s;
+                    reader.ReadConfig(p.Value, "UIName", ref label);
+                    s = cfidx.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -155,8 +158,9 @@ namespace AI_Arbiter
 
                 try
                 {
-                    reader.ReadConfig(p.Value, "UIName", ref s);
-                    s = cfidx.Data[s].value;
+                    string label = s;
+                    reader.ReadConfig(p.Value, "UIName", ref label);
+                    s = cfidx.Data[label].value;
                 }
                 catch (Exception)
                 {
