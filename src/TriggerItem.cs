@@ -63,11 +63,11 @@ namespace AI_Arbiter
             // "010A", which parses to 266.
             string _amount = parts[7].Substring(2, 2) + parts[7].Substring(0, 2);
             t.amount = Int16.Parse(_amount, System.Globalization.NumberStyles.AllowHexSpecifier);
-            // Parsed with the current culture, as is the "F6" output in ToString. A culture with a
-            // decimal comma would also clash with ',' as the field separator.
-            t.min = float.Parse(parts[8]);
-            t.normalper = float.Parse(parts[9]);
-            t.max = float.Parse(parts[10]);
+            // Parsed with the invariant culture, as is the "F6" output in ToString, so a decimal
+            // comma never clashes with ',' as the field separator.
+            t.min = float.Parse(parts[8], CultureInfo.InvariantCulture);
+            t.normalper = float.Parse(parts[9], CultureInfo.InvariantCulture);
+            t.max = float.Parse(parts[10], CultureInfo.InvariantCulture);
             t.skirmish = byte.Parse(parts[11]);
             t.unknown = byte.Parse(parts[12]);
             t.side = byte.Parse(parts[13]);
@@ -99,9 +99,9 @@ namespace AI_Arbiter
                 unit,
                 bamount,
                 condition,
-                min.ToString("F6"),
-                normalper.ToString("F6"),
-                max.ToString("F6"),
+                min.ToString("F6", CultureInfo.InvariantCulture),
+                normalper.ToString("F6", CultureInfo.InvariantCulture),
+                max.ToString("F6", CultureInfo.InvariantCulture),
                 skirmish,
                 unknown,
                 side,

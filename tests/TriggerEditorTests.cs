@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,9 +68,13 @@ namespace AI_Arbiter.Tests
         }
 
         [Fact]
-        public void ALineReadAndWrittenBackStaysTheSame()
+        public void ALineReadAndWrittenBackStaysTheSameUnderADecimalCommaCulture()
         {
             Assert.Equal(LineB, TriggerItem.FromString(LineB).ToString());
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.Equal(LineB, TriggerItem.FromString(LineB).ToString()); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
