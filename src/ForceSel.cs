@@ -23,9 +23,11 @@ namespace AI_Arbiter {
         }
 
         private void TeamSel_Load(object sender, EventArgs e) {
-            // A non-empty forcedef raises TextChanged here, so the list opens already filtered by
-            // it.
+            // A non-empty forcedef raises TextChanged, so the list opens already filtered by
+            // it; an empty one raises none, so the full list is filled here.
             tb_Key.Text = forcedef;
+            if (forcedef == string.Empty)
+                RefreshList(forcedef);
         }
 
         private void RefreshList(string filter) {

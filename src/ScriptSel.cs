@@ -23,8 +23,11 @@ namespace AI_Arbiter {
         }
 
         private void ScriptSel_Load(object sender, EventArgs e) {
-            // A non-empty scrdef triggers TextChanged, so the list opens filtered by it.
+            // A non-empty scrdef triggers TextChanged, so the list opens filtered by it; an empty
+            // one raises none, so the full list is filled here.
             tb_Key.Text = scrdef;
+            if (scrdef == string.Empty)
+                RefreshList(scrdef);
         }
 
         private void RefreshList(string filter) {

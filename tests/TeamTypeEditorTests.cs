@@ -61,6 +61,9 @@ namespace AI_Arbiter.Tests
                     Assert.Equal("New Team", file.GetValueInSection(id, "Name"));
                     Assert.Equal("yes", file.GetValueInSection(id, "Aggressive"));
                     Assert.Equal(id, file.TeamTypes["1"].Value);
+                    Ui.WhenShown<ScriptSel>(d => Ui.Pick(d, "", "Strip Mine"));
+                    Ui.Get<Button>(tab, "bn_Script").PerformClick();
+                    Assert.Equal("01000014-G", file.GetValueInSection(id, "Script"));
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Team Z");
                     Ui.Get<Button>(tab, "bn_Delete").PerformClick();
                     Assert.False(file.ExistSection("01000003-G"));
@@ -86,10 +89,10 @@ namespace AI_Arbiter.Tests
         }
 
         [Fact]
-        public void ForceSelListsNoneAndEveryForceWithoutAFilter()
+        public void ForceSelForATeamWithoutATaskForceListsNoneAndEveryForce()
         {
             using (AIFile file = new AIFile(Ui.TempFile(Sample)))
-            using (ForceSel dialog = new ForceSel(file, "Force A"))
+            using (ForceSel dialog = new ForceSel(file, ""))
             {
                 string[] all = null;
                 Ui.WhenShown<ForceSel>(d => all = Ui.Pick(d, "", "<none>"));
