@@ -75,8 +75,11 @@ namespace AI_Arbiter
                 throw new FileNotFoundException();
             IniConfig reader = new IniConfig(_pathrules);
             // The string table is read fully into memory before any lookup.
-            CSFStream cfidx = new CSFStream(new FileStream(_pathcsf, FileMode.Open));
-            cfidx.Read();
+            // Opened for reading only, so a read-only string file, or one that another program
+            // holds open for reading, still loads; it is closed even when Read fails.
+            CSFStream cfidx = new CSFStream(new FileStream(_pathcsf, FileMode.Open, FileAccess.Read));
+            try { cfidx.Read(); }
+            finally { cfidx.Close(); }
             List<IniConfig.Property> sectionlist = new List<IniConfig.Property>();
             List<IniConfig.Property> tylist_aircraft = new List<IniConfig.Property>();
             List<IniConfig.Property> tylist_infantry = new List<IniConfig.Property>();
@@ -169,7 +172,7 @@ namespace AI_Arbiter
                 _units.Add(new UnitEntry(p.Value, s, UnitType.Vehicle, i));
 
             }
-            // Both files are closed only on success; an exception in between leaves them open.
+            // The rules reader is closed only on success.
             reader.Close();
             cfidx.Close();
         }

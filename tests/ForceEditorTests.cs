@@ -63,13 +63,14 @@ namespace AI_Arbiter.Tests
                     Ui.Get<NumericUpDown>(tab, "nud_Group").Value = 7;
                     press(-1, "bn_Add", 3, "E1");
                     press(-1, "bn_Add", 4, "E2");
+                    press(-1, "bn_Add", 6, "E3");
                     press(0, "bn_Update", 5, "MTNK");
-                    press(1, "bn_Remove", 0, null);
+                    press(2, "bn_Remove", 0, null);
                     press(1, "bn_Up", 0, null);
                     Assert.Equal("Force Z", tree.Nodes[0].Text);
                     file.Save();
                     using (AIFile saved = new AIFile(path))
-                        Assert.Equal("0=4,E2 1=5,MTNK Group=7 Name=Force Z",
+                        Assert.Equal("0=3,E1 1=5,MTNK 2=6,E3 Group=7 Name=Force Z",
                             string.Join(" ", saved.EnumAllKeyValuesInSection("F").Select(p => p.Key + "=" + p.Value).OrderBy(s => s)));
 
                     Ui.Get<Button>(tab, "bn_New").PerformClick();
@@ -103,6 +104,7 @@ namespace AI_Arbiter.Tests
                 }
                 file.Save();
             }
+            using (new FileStream(csf, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (AIFile file = new AIFile(path))
             {
                 Assert.Equal(new[] { "0 - GAPOWR - Power Plant", "0 - ORCA - ORCA", "0 - E1 - GI", "1 - E2 - E2", "0 - MTNK - MTNK" },
