@@ -120,13 +120,19 @@ namespace AI_Arbiter
         }
 
         /// <summary>
-        /// Shifts keys from Count-1 down to index up by one before adding. It goes from the top
-        /// down so no renamed key collides with one not yet moved. Missing keys are skipped, and
-        /// the list is sorted again afterwards.
+        /// Shifts keys from the highest numeric key (at least Count-1) down to index up by one
+        /// before adding. It goes from the top down so no renamed key collides with one not yet
+        /// moved. Missing keys are skipped, and the list is sorted again afterwards.
         /// </summary>
         public static void InsertEntry(int index, object val, ref PropertyList dict)
         {
-            for (int i = dict.Count - 1; i >= index; i--)
+            int top = dict.Count - 1, key;
+            foreach (IniConfig.Property p in dict)
+            {
+                if (int.TryParse(p.Key, out key) && key > top)
+                    top = key;
+            }
+            for (int i = top; i >= index; i--)
             {
                 try
                 {

@@ -92,6 +92,9 @@ namespace AI_Arbiter.Tests
             Assert.Equal("0:0,10 1:1,11 2:9,99 3:4,14 4:2,12 5:3,13", Entries(script));
             script.UpdateEntry(0, new ScriptItem.ScriptEntry(8, 88));
             Assert.StartsWith("0:8,88 1:1,11", Entries(script));
+            ScriptItem gap = Script("Name=S\n0=0,10\n1=1,11\n4=4,14\n5=5,15\n");
+            gap.InsertEntry(0, new ScriptItem.ScriptEntry(9, 99));
+            Assert.Equal("0:9,99 1:0,10 2:1,11 5:4,14 6:5,15", Entries(gap));
         }
 
         [Fact]
