@@ -172,9 +172,8 @@ namespace AI_Arbiter
                 _units.Add(new UnitEntry(p.Value, s, UnitType.Vehicle, i));
 
             }
-            // The rules reader is closed only on success.
+            // The rules reader is closed only on success; the string file was closed after Read.
             reader.Close();
-            cfidx.Close();
         }
     }
 }
