@@ -105,7 +105,7 @@ namespace AI_Arbiter {
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "选择特遣部队";
-            this.Load += new System.EventHandler(this.TeamSel_Load);
+            this.Load += new System.EventHandler(this.ForceSel_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -15,14 +15,14 @@ namespace AI_Arbiter {
         protected string _result = string.Empty;
         protected string forcedef = string.Empty;
 
-        public ForceSel(AIFile file, string team) {
+        public ForceSel(AIFile file, string forcedef) {
             InitializeComponent();
             _file = file;
-            this.forcedef = team;
+            this.forcedef = forcedef;
             this.DialogResult = DialogResult.Cancel;
         }
 
-        private void TeamSel_Load(object sender, EventArgs e) {
+        private void ForceSel_Load(object sender, EventArgs e) {
             // A non-empty forcedef raises TextChanged, so the list opens already filtered by
             // it; an empty one raises none, so the full list is filled here.
             tb_Key.Text = forcedef;

@@ -15,10 +15,10 @@ namespace AI_Arbiter {
         protected string _result = string.Empty;
         protected string scrdef = string.Empty;
 
-        public ScriptSel(AIFile file, string team) {
+        public ScriptSel(AIFile file, string scrdef) {
             InitializeComponent();
             _file = file;
-            this.scrdef = team;
+            this.scrdef = scrdef;
             this.DialogResult = DialogResult.Cancel;
         }
 
