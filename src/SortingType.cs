@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using System.Security.Cryptography;
-using IniSupport;
 namespace AI_Arbiter
 {
     /// <summary>

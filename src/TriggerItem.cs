@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.Globalization;
 
@@ -47,7 +46,7 @@ namespace AI_Arbiter
             // extra commas stay inside the last part, which then fails byte.Parse.
             string[] parts = value.Split(new char[] { '=', ',' }, 19);
             // A line with fewer parts yields null instead of throwing.
-            if (parts.Count() != 19) return null;
+            if (parts.Length != 19) return null;
             TriggerItem t = new TriggerItem();
             t.id = parts[0];
             t.name = parts[1];
@@ -58,11 +57,11 @@ namespace AI_Arbiter
             t.unit = parts[6];
             // Part 7 is a hex block. Its 10th character is the condition digit, so it must be a
             // decimal digit and the block must have at least 10 characters.
-            t.condition = byte.Parse((parts[7].ToCharArray()[9]).ToString());
+            t.condition = byte.Parse(parts[7][9].ToString());
             // The first four hex characters hold amount with its two bytes swapped. "0A01" becomes
             // "010A", which parses to 266.
-            string _amount = parts[7].Substring(2, 2) + parts[7].Substring(0, 2);
-            t.amount = Int16.Parse(_amount, System.Globalization.NumberStyles.AllowHexSpecifier);
+            string hexAmount = parts[7].Substring(2, 2) + parts[7].Substring(0, 2);
+            t.amount = Int16.Parse(hexAmount, NumberStyles.AllowHexSpecifier);
             // Parsed with the invariant culture, as is the "F6" output in ToString, so a decimal
             // comma never clashes with ',' as the field separator.
             t.min = float.Parse(parts[8], CultureInfo.InvariantCulture);
@@ -87,8 +86,8 @@ namespace AI_Arbiter
         {
             StringBuilder fullString = new StringBuilder();
             // A negative amount gives its 16-bit two's-complement form; -1 becomes "FFFF".
-            string bamount = amount.ToString("X4");
-            bamount = bamount.Substring(2, 2) + bamount.Substring(0, 2);
+            string hexAmount = amount.ToString("X4");
+            hexAmount = hexAmount.Substring(2, 2) + hexAmount.Substring(0, 2);
             fullString.AppendFormat("{0}={1},{2},{3},{4},{5},{6},{7}00000{8}000000000000000000000000000000000000000000000000000000,{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19}",
                 id,
                 name,
@@ -97,7 +96,7 @@ namespace AI_Arbiter
                 techlevel,
                 type,
                 unit,
-                bamount,
+                hexAmount,
                 condition,
                 min.ToString("F6", CultureInfo.InvariantCulture),
                 normalper.ToString("F6", CultureInfo.InvariantCulture),

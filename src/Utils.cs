@@ -57,7 +57,7 @@ namespace AI_Arbiter
         }
         public static bool ByteToBool(byte val)
         {
-            return (val == 1 ? true : false);
+            return val == 1;
         }
         public static byte BoolToByte(bool val)
         {
