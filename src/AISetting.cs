@@ -77,28 +77,25 @@ namespace AI_Arbiter
             // The string table is read fully into memory before any lookup.
             // Opened for reading only, so a read-only string file, or one that another program
             // holds open for reading, still loads; it is closed even when Read fails.
-            CSFStream cfidx = new CSFStream(new FileStream(_pathcsf, FileMode.Open, FileAccess.Read));
-            try { cfidx.Read(); }
-            finally { cfidx.Close(); }
-            List<IniConfig.Property> sectionlist = new List<IniConfig.Property>();
+            CSFStream csf = new CSFStream(new FileStream(_pathcsf, FileMode.Open, FileAccess.Read));
+            try { csf.Read(); }
+            finally { csf.Close(); }
+            List<IniConfig.Property> tylist_building = new List<IniConfig.Property>();
             List<IniConfig.Property> tylist_aircraft = new List<IniConfig.Property>();
             List<IniConfig.Property> tylist_infantry = new List<IniConfig.Property>();
             List<IniConfig.Property> tylist_vehicle = new List<IniConfig.Property>();
 
-            reader.EnumAllContentInSection("BuildingTypes", sectionlist);
+            reader.EnumAllContentInSection("BuildingTypes", tylist_building);
             reader.EnumAllContentInSection("AircraftTypes", tylist_aircraft);
             reader.EnumAllContentInSection("InfantryTypes", tylist_infantry);
             reader.EnumAllContentInSection("VehicleTypes", tylist_vehicle);
 
-            int i = 0;
-            IniConfig.Property p;
-            string s;
             // Index is the position within this section's enumerated list, so each unit type
             // restarts at zero; entries are unique only together with Type.
-            for (; i < sectionlist.Count; i++)
+            for (int i = 0; i < tylist_building.Count; i++)
             {
-                p = sectionlist[i];
-                s = p.Value;
+                IniConfig.Property p = tylist_building[i];
+                string s = p.Value;
 
                 try
                 {
@@ -106,7 +103,7 @@ namespace AI_Arbiter
                     // the exception is swallowed and the display name falls back to the rules ID.
                     string label = s;
                     reader.ReadConfig(p.Value, "UIName", ref label);
-                    s = cfidx.Data[label].value;
+                    s = csf.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -115,17 +112,16 @@ namespace AI_Arbiter
                 _units.Add(new UnitEntry(p.Value, s, UnitType.Building, i));
 
             }
-            i = 0;
-            for (; i < tylist_aircraft.Count; i++)
+            for (int i = 0; i < tylist_aircraft.Count; i++)
             {
-                p = tylist_aircraft[i];
-                s = p.Value;
+                IniConfig.Property p = tylist_aircraft[i];
+                string s = p.Value;
 
                 try
                 {
                     string label = s;
                     reader.ReadConfig(p.Value, "UIName", ref label);
-                    s = cfidx.Data[label].value;
+                    s = csf.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -134,17 +130,16 @@ namespace AI_Arbiter
                 _units.Add(new UnitEntry(p.Value, s, UnitType.Aircraft, i));
 
             }
-            i = 0;
-            for (; i < tylist_infantry.Count; i++)
+            for (int i = 0; i < tylist_infantry.Count; i++)
             {
-                p = tylist_infantry[i];
-                s = p.Value;
+                IniConfig.Property p = tylist_infantry[i];
+                string s = p.Value;
 
                 try
                 {
                     string label = s;
                     reader.ReadConfig(p.Value, "UIName", ref label);
-                    s = cfidx.Data[label].value;
+                    s = csf.Data[label].value;
                 }
                 catch (Exception)
                 {
@@ -153,17 +148,16 @@ namespace AI_Arbiter
                 _units.Add(new UnitEntry(p.Value, s, UnitType.Infantry, i));
 
             }
-            i = 0;
-            for (; i < tylist_vehicle.Count; i++)
+            for (int i = 0; i < tylist_vehicle.Count; i++)
             {
-                p = tylist_vehicle[i];
-                s = p.Value;
+                IniConfig.Property p = tylist_vehicle[i];
+                string s = p.Value;
 
                 try
                 {
                     string label = s;
                     reader.ReadConfig(p.Value, "UIName", ref label);
-                    s = cfidx.Data[label].value;
+                    s = csf.Data[label].value;
                 }
                 catch (Exception)
                 {
