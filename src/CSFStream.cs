@@ -81,15 +81,15 @@ namespace AI_Arbiter {
                 string name = string.Empty;
                 string value = string.Empty;
                 string extra = string.Empty;
-                Int32 x = r.ReadInt32();
-                if (x == LabelID) {
-                    int f1 = r.ReadInt32();
+                Int32 tag = r.ReadInt32();
+                if (tag == LabelID) {
+                    int flags = r.ReadInt32();
                     int len = ReadLength(r, 1);
                     char[] chs = r.ReadChars(len);
                     name = new string(chs);
-                    // Bit 0 of f1 says a value follows; otherwise the entry keeps an empty value.
-                    if ((f1 & 1) != 0) {
-                        x = r.ReadInt32();
+                    // Bit 0 of flags says a value follows; otherwise the entry keeps an empty value.
+                    if ((flags & 1) != 0) {
+                        tag = r.ReadInt32();
                         len = ReadLength(r, 2);
                         byte[] bs = r.ReadBytes(len * 2);
                         if (bs.Length != len * 2)
@@ -104,7 +104,7 @@ namespace AI_Arbiter {
                         }
                         value = new string(chs);
                         // Only WStringID records carry the extra string.
-                        if (x == WStringID) {
+                        if (tag == WStringID) {
                             len = ReadLength(r, 1);
                             extra = new string(r.ReadChars(len));
                         }

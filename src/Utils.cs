@@ -38,17 +38,17 @@ namespace AI_Arbiter
         }
         public static byte GetBoolFromDict(PropertyList dict, string key, byte defval)
         {
-            string a = dict.ContainsKey(key) ? dict[key].Value : null;
+            string value = dict.ContainsKey(key) ? dict[key].Value : null;
             // A key that is missing or empty uses the default. Any other value except yes/true,
             // ignoring case, counts as 0, so "1" reads as false.
-            if (a == string.Empty || a == null)
+            if (value == string.Empty || value == null)
             {
                return defval;
             }
             else
             {
                 
-                return ((a.Equals("yes", StringComparison.OrdinalIgnoreCase) || (a.Equals("true", StringComparison.OrdinalIgnoreCase)))) ? (byte)1 : (byte)0;
+                return ((value.Equals("yes", StringComparison.OrdinalIgnoreCase) || (value.Equals("true", StringComparison.OrdinalIgnoreCase)))) ? (byte)1 : (byte)0;
             }
         }
         public static string ByteToYesNo(byte val)
